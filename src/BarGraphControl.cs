@@ -37,9 +37,8 @@ namespace PocketHound
             }
             set
             {
-                // Neither limit repaints the control, so a new limit appears only at the next
-                // repaint.
                 barMaxValue = value;
+                this.Invalidate();
             }
         }
 
@@ -52,6 +51,7 @@ namespace PocketHound
             set
             {
                 barMinValue = value;
+                this.Invalidate();
             }
         }
 		public BarGraphControl()

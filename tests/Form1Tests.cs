@@ -54,6 +54,25 @@ namespace PocketHound.Tests
             }
         }
 
+        [Fact]
+        public void EnteredLimitsRepaintAtOnceAndEqualLimitsDrawNoBar()
+        {
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                BarGraphControl graph = Graph(form);
+                int repaints = 0;
+                graph.Invalidated += delegate { repaints++; };
+                Enter(form, "maxBox", 50);
+                Enter(form, "minBox", 20);
+                Assert.Equal(2, repaints);
+                Enter(form, "valueBox", 20);
+                Enter(form, "maxBox", 20);
+                int h = graph.ClientSize.Height;
+                Assert.False(BlueAt(graph, h - h * 3 / 16 - 1));
+            }
+        }
+
         [Theory]
         [InlineData(BorderStyle.None, 0, BorderStyle.Fixed3D, 4)]
         [InlineData(BorderStyle.FixedSingle, 2, BorderStyle.None, 0)]
