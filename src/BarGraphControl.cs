@@ -101,7 +101,7 @@ namespace PocketHound
 		protected override void OnPaint(PaintEventArgs pe)
 		{
             Graphics g = pe.Graphics;
-			g.FillRectangle(new SolidBrush(Color.FromKnownColor(KnownColor.Window)), ClientRectangle);
+			g.FillRectangle(SystemBrushes.Window, ClientRectangle);
 
             // To scale the font, we need to do some fancy math
             double scale = 72.0 / g.DpiY;
@@ -159,6 +159,10 @@ namespace PocketHound
                 Rectangle bar = new Rectangle(leftaxispos + ClientRectangle.Width / 12, yupcoord, barwidth, -barheight);
                 g.FillRectangle(Brushes.Blue, bar);
             }
+
+            instrumentfont.Dispose();
+            pen.Dispose();
+            SF.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)
