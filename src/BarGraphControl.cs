@@ -149,7 +149,7 @@ namespace PocketHound
             // Screen y grows downward, so a value above the minimum gives a negative height.
             // Example: top 10, bottom 130, range 0..100, value 50 gives -60. Equal limits give 0,
             // which avoids dividing by zero.
-            int barheight = barMaxValue == barMinValue ? 0 : (int)(((float)barValue - (float)barMinValue) * (topaxispos - bottomaxispos) / (barMaxValue - barMinValue));
+            int barheight = barMaxValue == barMinValue ? 0 : (int)(((float)barValue - barMinValue) * (topaxispos - bottomaxispos) / (barMaxValue - barMinValue));
             
             if (barheight != 0)
             {
